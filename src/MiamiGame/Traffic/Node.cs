@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace MiamiGame.Traffic
+{
+    public class Node : MonoBehaviour
+    {
+    }
+}
