@@ -23,7 +23,7 @@ public class Rigidbody : Component { public Vector3 velocity; }
 public class Transform
 {
     public Vector3 position;
-    public Quaternion rotation;
+    public Quaternion rotation = Quaternion.Identity;
 
     public void LookAt(Vector3 target)
     {
